@@ -68,7 +68,7 @@ namespace CPFConsole
             }
 
             /*When the velocity reaches a target depth and its not the final depth in the anchor sequence. Zero all position factors*/
-            if ((Math.Abs(positionFromIntegral) >= targetDepth) && !(form.CPFState_Value == "Deanchor"))
+            if ((Math.Abs(positionFromIntegral) >= targetDepth) && !(form.CPFState_Value == "DeAnchor"))
             {
                 // Motion is zeroed so the float holds at the target depth.
                 velocityFromIntegral = 0;
