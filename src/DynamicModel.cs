@@ -27,14 +27,16 @@ namespace CPFConsole
         /*Updates the position of the CPF in the water column and calculates the relative buoyancy changes of the float*/
         public void CalculateBuoyantForce()
         {
-            targetDepth = System.Convert.ToDouble(form.anchorDepth);
+            // An anchor depth that is not a number, such as an empty box while typing, keeps the
+            // last target.
+            if (double.TryParse(form.anchorDepth, out double anchor))
+                targetDepth = anchor;
             if (form.PID_IsOn) {
                 double CPS; 
-                // Conversion runs only when the text holds a digit. Otherwise the accumulated
-                // weight change is kept as it is.
-                if (Regex.IsMatch(form.uCPS_Value, @"\d"))
+                // The weight change is added only when the text is a number with a digit.
+                // Otherwise the accumulated weight change is kept as it is.
+                if (Regex.IsMatch(form.uCPS_Value, @"\d") && double.TryParse(form.uCPS_Value, out CPS))
                 {
-                    CPS = System.Convert.ToDouble(form.uCPS_Value);
                     /*Equation:
                      * F_b = Change in buoyant force
                      * CPS = ESC counts per second from motor

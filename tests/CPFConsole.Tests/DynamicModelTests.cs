@@ -17,6 +17,10 @@ namespace CPFConsole.Tests
                 Bench.ResetModel();
                 bench.ModelTick();
                 Assert.Equal("0 0 -1", bench.Model);
+                // An anchor depth box left empty while typing does not stop the model.
+                bench.Type("rtbAnchorDepth", "");
+                bench.ModelTick();
+                Assert.Equal("0 0 -1", bench.Model);
 
                 bench.Type("rtbCPFState", "DeAnchor");
                 bench.ModelTick();
@@ -37,6 +41,10 @@ namespace CPFConsole.Tests
                 Bench.ResetModel();
                 bench.ModelTick();
                 Assert.True(double.Parse(bench.Text("rtbDynamicModelDepth")) > 0);
+                bench.ModelTick();
+                Assert.Equal("0 0 -1", bench.Model);
+                // Counts that are not a number add no weight change.
+                bench.Type("rtbPIDuCPS", "-12.3-");
                 bench.ModelTick();
                 Assert.Equal("0 0 -1", bench.Model);
             }
