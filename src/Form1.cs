@@ -91,9 +91,8 @@ namespace CPFConsole
 
                 // The name has no extension and uses '-' between time parts because ':' is not
                 // allowed in Windows file names. A cancelled dialog leaves SelectedPath empty, so
-                // the name then starts with a backslash and resolves against the current drive's
-                // root.
-                logFile = new StreamWriter(folderBrowserDialog.SelectedPath + "\\" + DateTime.Now.ToString("yyyyMMMddTHH-mm-ss"));
+                // the log file is then created in the working folder.
+                logFile = new StreamWriter(Path.Combine(folderBrowserDialog.SelectedPath, DateTime.Now.ToString("yyyyMMMddTHH-mm-ss")));
             }
 
         }
@@ -171,6 +170,11 @@ namespace CPFConsole
                 // Display Errors
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
+            catch (System.FormatException)
+            {
+                // A depth, minimum or maximum that is not a number, such as an empty box while
+                // typing, writes nothing.
+            }
 
             Cursor.Current = Cursors.Default;
 
@@ -246,8 +250,14 @@ namespace CPFConsole
             }
             catch (DaqException ex)
             {
+                // The ramp stops before the error is shown, so it is shown once.
+                DescentSimulationTimer.Stop();
                 // Display Errors
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+            catch (System.FormatException)
+            {
+                // Text that is not a number skips this step.
             }
 
             Cursor.Current = Cursors.Default;
@@ -281,8 +291,14 @@ namespace CPFConsole
             }
             catch (DaqException ex)
             {
+                // The ramp stops before the error is shown, so it is shown once.
+                AscentSimulationTimer.Stop();
                 // Display Errors
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+            catch (System.FormatException)
+            {
+                // Text that is not a number skips this step.
             }
 
             Cursor.Current = Cursors.Default;
@@ -2189,9 +2205,8 @@ namespace CPFConsole
         }
 
         /// <summary>
-        /// Serial text arrives in arbitrary pieces, so it is rebuilt here on the UI thread. Only
-        /// the first complete message is handled per call; a second complete message in the buffer
-        /// waits until the next piece arrives.
+        /// Serial text arrives in arbitrary pieces, so it is rebuilt here on the UI thread. Each
+        /// complete message in the buffer is handled, in order.
         /// </summary>
         private void SetText(string text)
         {
@@ -2253,8 +2268,10 @@ namespace CPFConsole
                     logFile.WriteLine("Error building log file message");
 
                 }
-                // Remove parsed string from buffer
-                incomingMessage.Remove(0, endIndex);
+                // Remove parsed string and its endline character from buffer
+                incomingMessage.Remove(0, endIndex + 1);
+                // Handle the next complete message, if the same piece carried one
+                SetText(String.Empty);
             }
         }
 
@@ -2263,12 +2280,12 @@ namespace CPFConsole
 
             //use string split to identify the sensor measurement streams
             string[] inStrArray = new string[64];
-            // Field 0 must be exactly "$". Such a message needs at least five fields, because
+            // Field 0 must be exactly "$", and the message needs at least five fields, because
             // indexes 1 to 4 are read without a length check.
             inStrArray = inString.Split('\t');
 
             //if message starts with $ print the rest to _cpfMessages, and parse status messages
-            if (inStrArray[0] == "$")
+            if (inStrArray[0] == "$" && inStrArray.Length > 4)
             {
                 // Setting these text boxes fires their TextChanged handlers right away. Pressure
                 // and bellows therefore reach the chart during this parse.

@@ -15,7 +15,7 @@ namespace CPFConsole.Tests
     /// <summary>
     /// One session on the bench: a socat pseudo-terminal pair whose end COM1 lies in the working
     /// folder and whose end FLOAT the test plays the float on, and Form1 constructed as Main does,
-    /// its log folder chosen as Personal in the folder dialog.
+    /// its log folder chosen as Personal in the folder dialog, or the dialog cancelled.
     /// </summary>
     public sealed class Bench : IDisposable
     {
@@ -30,9 +30,11 @@ namespace CPFConsole.Tests
         private readonly StringWriter output = new StringWriter();
         private readonly TextWriter console = Console.Out;
         private readonly System.Windows.Forms.Timer dialogs = new System.Windows.Forms.Timer { Interval = 100 };
+        private readonly bool cancelFolder;
 
-        public Bench()
+        public Bench(bool cancelFolder = false)
         {
+            this.cancelFolder = cancelFolder;
             ResetModel();
             File.Delete("COM1");
             File.Delete("FLOAT");
@@ -46,9 +48,10 @@ namespace CPFConsole.Tests
             Console.SetOut(TextWriter.Synchronized(output));
             dialogs.Tick += AnswerDialogs;
             dialogs.Start();
-            string[] before = Directory.GetFiles(Home);
+            string folder = cancelFolder ? Environment.CurrentDirectory : Home;
+            string[] before = Directory.GetFiles(folder);
             Form = new Form1();
-            LogPath = Directory.GetFiles(Home).Except(before).Single();
+            LogPath = Directory.GetFiles(folder).Except(before).Single();
             MessageBoxes.Clear();
             Form.Show();
         }
@@ -78,7 +81,7 @@ namespace CPFConsole.Tests
                 if (personal == null)
                     continue;
                 folders.SelectedNode = personal;
-                open.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                open.Controls.OfType<Button>().First(b => b.Text == (cancelFolder ? "Cancel" : "OK")).PerformClick();
             }
         }
 

@@ -22,6 +22,8 @@ namespace CPFConsole.Tests
                 // The designer's 100 becomes the model's 0 on its first tick.
                 Assert.True(bench.Pump(() => bench.Model == "0 0 -1"));
             }
+            using (Bench bench = new Bench(cancelFolder: true))
+                Assert.Equal(Environment.CurrentDirectory, Path.GetDirectoryName(bench.LogPath));
         }
 
         [Fact]
@@ -55,6 +57,10 @@ namespace CPFConsole.Tests
             {
                 bench.Type("rtbDepthCommand", "5");
                 Assert.Equal("Dev1/ao0: 0.004739 A", bench.Writes.Last());
+                // An empty box or a lone minus sign while typing writes nothing.
+                bench.Type("rtbDepthCommand", "");
+                bench.Type("rtbDepthCommand", "-");
+                Assert.Single(bench.Writes);
 
                 bench.Deliver(Bench.Message("Descend", "PID On", 9));
                 bench.Type("rtbPIDuCPS", "-200000");
@@ -84,6 +90,13 @@ namespace CPFConsole.Tests
                 string stopped = bench.Text("rtbDepthCommand");
                 bench.Wait(1200);
                 Assert.Equal(stopped, bench.Text("rtbDepthCommand"));
+
+                // A depth past the channel's 20 mA stops the ramp with one error.
+                bench.Type("rtbDepthCommand", "102.7");
+                bench.Click("beginDescent");
+                bench.Wait(1500);
+                Assert.Single(bench.MessageBoxes);
+                Assert.Equal("102.8", bench.Text("rtbDepthCommand"));
             }
         }
 
@@ -119,6 +132,11 @@ namespace CPFConsole.Tests
                 Assert.Equal("14.8", bench.Text("rtbBatteryVoltage"));
                 Assert.StartsWith("$\t12/14/26", bench.Text("rtbCPFMessages"));
                 Assert.True(bench.Form.PID_IsOn);
+
+                // A short '$' line is passed over, and two messages in one piece are both handled.
+                bench.Send("$\tshort\r\n");
+                bench.Send(Bench.Message("Anchor", "first", 9) + Bench.Message("Descend", "second", 9));
+                Assert.True(bench.Pump(() => bench.Text("rtbComment") == "second"));
 
                 bench.Deliver(Bench.Message("Ascend", "PID Off Vel PID Values", 31));
                 Assert.False(bench.Form.PID_IsOn);
