@@ -2279,10 +2279,9 @@ namespace CPFConsole
         {
 
             //use string split to identify the sensor measurement streams
-            string[] inStrArray = new string[64];
             // Field 0 must be exactly "$", and the message needs at least five fields, because
             // indexes 1 to 4 are read without a length check.
-            inStrArray = inString.Split('\t');
+            string[] inStrArray = inString.Split('\t');
 
             //if message starts with $ print the rest to _cpfMessages, and parse status messages
             if (inStrArray[0] == "$" && inStrArray.Length > 4)
@@ -2335,9 +2334,8 @@ namespace CPFConsole
         private void parseSBE41(string inString)
         {
             //use string split to identify the sensor measurement streams
-            string[] inStrArray = new string[64];
             // Needs at least 18 fields; fields 15 and 16 are not shown.
-            inStrArray = inString.Split('\t');
+            string[] inStrArray = inString.Split('\t');
 
             rtbSBE41InString.Text = inString;
             rtbSBE41RawPressure.Text = inStrArray[11];
@@ -2351,9 +2349,8 @@ namespace CPFConsole
         private void parsePTH(string inString)
         {
             //use string split to identify the sensor measurement streams
-            string[] inStrArray = new string[64];
             // Needs at least 21 fields.
-            inStrArray = inString.Split('\t');
+            string[] inStrArray = inString.Split('\t');
 
             rtbHousingP.Text = inStrArray[18];
             rtbHousingT.Text = inStrArray[19];
@@ -2362,10 +2359,9 @@ namespace CPFConsole
         private void parsePIDData(string inString)
         {
             //use string split to identify the sensor measurement streams
-            string[] inStrArray = new string[64];
             // Needs at least 30 fields. Setting rtbPIDPV fires rtbPIDPV_TextChanged, which charts
             // platform velocity and turns on model-velocity plotting.
-            inStrArray = inString.Split('\t');
+            string[] inStrArray = inString.Split('\t');
 
             rtbPIDSP.Text = inStrArray[22];//target velocity
             rtbPIDPV.Text = inStrArray[23];//platform velocity
