@@ -2046,7 +2046,7 @@ namespace CPFConsole
                     // Need to set the Axis Min value so the x axis display starts from the first values
                     if (firstDataFlag)
                     {
-                        cartesianChart1.AxisX[0].MinValue = System.Convert.ToDouble(DateTime.Now.Ticks);
+                        cartesianChart1.AxisX[0].MinValue = DateTime.Now.Ticks;
                         // Track reset time too
                         resetView = DateTime.Now.Ticks;
                         firstDataFlag = false;
@@ -2090,7 +2090,7 @@ namespace CPFConsole
                     // Need to set the Axis Min value so the x axis display starts from the first values
                     if (firstDataFlag)
                     {
-                        cartesianChart1.AxisX[0].MinValue = System.Convert.ToDouble(DateTime.Now.Ticks);
+                        cartesianChart1.AxisX[0].MinValue = DateTime.Now.Ticks;
                         // Track reset time too
                         resetView = DateTime.Now.Ticks;
                         firstDataFlag = false;
@@ -2121,7 +2121,7 @@ namespace CPFConsole
             try
             {
                 
-                Globals.GlobalPlatformVelocity = Convert.ToDouble((rtbPIDPV.Text));
+                Globals.GlobalPlatformVelocity = Convert.ToDouble(rtbPIDPV.Text);
                 _viewModel.PVNewDataReady = true;
 
                 if (firstVelocityRead) // set axis limits to current values on first read
@@ -2140,7 +2140,7 @@ namespace CPFConsole
                 // Need to set the Axis Min value so the x axis display starts from the first values
                 if (firstDataFlag)
                 {
-                    cartesianChart1.AxisX[0].MinValue = System.Convert.ToDouble(DateTime.Now.Ticks);
+                    cartesianChart1.AxisX[0].MinValue = DateTime.Now.Ticks;
                     // Track reset time
                     resetView = DateTime.Now.Ticks;
                     firstDataFlag = false;
@@ -2165,13 +2165,13 @@ namespace CPFConsole
             {
                 try
                 {
-                    Globals.GlobalModelVelocity = Convert.ToDouble((rtbDynamicModelVelocity.Text));
+                    Globals.GlobalModelVelocity = Convert.ToDouble(rtbDynamicModelVelocity.Text);
 
                     _viewModel.ModelVelocityNewDataReady = true;
                     // Need to set the Axis Min value so the x axis display starts from the first values
                     if (firstDataFlag)
                     {
-                        cartesianChart1.AxisX[0].MinValue = System.Convert.ToDouble(DateTime.Now.Ticks);
+                        cartesianChart1.AxisX[0].MinValue = DateTime.Now.Ticks;
                         // Track Reset Time
                         resetView = DateTime.Now.Ticks;
                         firstDataFlag = false;
@@ -2239,8 +2239,7 @@ namespace CPFConsole
                 // Build log file entry
                 try
                 {
-                    logMessage = "";
-                    logMessage += incomingMessage.ToString();
+                    logMessage = incomingMessage.ToString();
                     // The log entry is cut at the first '\r' of the whole buffer. If there is no
                     // '\r', IndexOf gives -1 and Substring throws; the catch below then writes an
                     // error line, even when DataLogCheck is unchecked.
