@@ -82,7 +82,7 @@ namespace CPFConsole
                 physicalChannelComboBox.SelectedIndex = 0;
 
             // Set event handle for incoming serial communications
-            ComPort.DataReceived += new SerialDataReceivedEventHandler(port_DataReceived_1);
+            ComPort.DataReceived += new SerialDataReceivedEventHandler(ComPort_DataReceived);
 
             using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
             {
@@ -100,7 +100,7 @@ namespace CPFConsole
        
 
         // Called when CPF string arrives at buffer
-        private void port_DataReceived_1(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
+        private void ComPort_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
             // DataReceived runs on a worker thread, so the text box work is handed to the UI
             // thread below.
